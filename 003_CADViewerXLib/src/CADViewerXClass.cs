@@ -339,5 +339,23 @@ namespace CADViewerXLib
         [DispId(69)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern int MarkInsertFile([MarshalAs(UnmanagedType.BStr)] string SrcFile);
+
+        /// <summary>
+        /// The control's events. The runtime joins each add and remove to the event provider named
+        /// by _CADViewerXEvents_Event's ComEventInterface attribute.
+        /// </summary>
+        public virtual extern event _CADViewerXEvents_OnFileOpenEventHandler OnFileOpen;
+
+        public virtual extern event _CADViewerXEvents_OnFileProgressEventHandler OnFileProgress;
+
+        public virtual extern event _CADViewerXEvents_OnSelectBoxEventHandler OnSelectBox;
+
+        public virtual extern event _CADViewerXEvents_OnInitEventHandler OnInit;
+
+        public virtual extern event _CADViewerXEvents_OnObjectClickedEventHandler OnObjectClicked;
+
+        public virtual extern event _CADViewerXEvents_OnViewClickedEventHandler OnViewClicked;
+
+        public virtual extern event _CADViewerXEvents_OnFileOpenReadyEventHandler OnFileOpenReady;
     }
 }

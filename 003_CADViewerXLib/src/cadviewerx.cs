@@ -418,4 +418,39 @@ namespace CADViewerXLib {
 
     [ComVisible(false)]
     public delegate void _CADViewerXEvents_OnViewClickedEventHandler(double x, double y);
+    
+    /// <summary>
+    /// The control's events as .NET events, one for each _CADViewerXEvents method. The runtime
+    /// reads ComEventInterface to hand each add and remove to _CADViewerXEvents_EventProvider,
+    /// which advises a sink on the control's connection point.
+    /// </summary>
+    [ComVisible(false)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComEventInterface(typeof(_CADViewerXEvents), typeof(_CADViewerXEvents_EventProvider))]
+    public interface _CADViewerXEvents_Event {
+        
+        event _CADViewerXEvents_OnFileOpenEventHandler OnFileOpen;
+        
+        event _CADViewerXEvents_OnFileProgressEventHandler OnFileProgress;
+        
+        event _CADViewerXEvents_OnSelectBoxEventHandler OnSelectBox;
+        
+        event _CADViewerXEvents_OnInitEventHandler OnInit;
+        
+        event _CADViewerXEvents_OnObjectClickedEventHandler OnObjectClicked;
+        
+        event _CADViewerXEvents_OnViewClickedEventHandler OnViewClicked;
+        
+        event _CADViewerXEvents_OnFileOpenReadyEventHandler OnFileOpenReady;
+    }
+    
+    /// <summary>
+    /// The control's coclass interface: its methods and its events. It carries the GUID of
+    /// _CADViewerX, and CoClass makes new CADViewerX() create CADViewerXClass.
+    /// </summary>
+    [ComImport()]
+    [Guid("3FD67518-FC27-4843-A151-03A358907033")]
+    [CoClass(typeof(CADViewerXClass))]
+    public interface CADViewerX : _CADViewerX, _CADViewerXEvents_Event {
+    }
 }
