@@ -425,7 +425,6 @@ namespace CADViewerXLib {
     /// which advises a sink on the control's connection point.
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComEventInterface(typeof(_CADViewerXEvents), typeof(_CADViewerXEvents_EventProvider))]
     public interface _CADViewerXEvents_Event {
         
