@@ -45,29 +45,29 @@ namespace CADViewerXLib
         /// If no handler is set, the event is dropped silently and nothing is thrown back to the
         /// caller. The other event methods behave the same way.
         /// </summary>
-        public void OnFileOpen(string a)
+        public void OnFileOpen(string DisplayString)
         {
             if (this.m_OnFileOpenDelegate != null)
             {
-                this.m_OnFileOpenDelegate(a);
+                this.m_OnFileOpenDelegate(DisplayString);
                 return;
             }
         }
 
-        public void OnFileProgress(int a, int b)
+        public void OnFileProgress(int Percent, int ProgressPos)
         {
             if (this.m_OnFileProgressDelegate != null)
             {
-                this.m_OnFileProgressDelegate(a, b);
+                this.m_OnFileProgressDelegate(Percent, ProgressPos);
                 return;
             }
         }
 
-        public void OnFileOpenReady(string a)
+        public void OnFileOpenReady(string dwgFile)
         {
             if (this.m_OnFileOpenReadyDelegate != null)
             {
-                this.m_OnFileOpenReadyDelegate(a);
+                this.m_OnFileOpenReadyDelegate(dwgFile);
                 return;
             }
         }
@@ -81,29 +81,29 @@ namespace CADViewerXLib
             }
         }
 
-        public void OnObjectClicked(int a, int b)
+        public void OnObjectClicked(int ObjType, int ObjKeyId)
         {
             if (this.m_OnObjectClickedDelegate != null)
             {
-                this.m_OnObjectClickedDelegate(a, b);
+                this.m_OnObjectClickedDelegate(ObjType, ObjKeyId);
                 return;
             }
         }
 
-        public void OnSelectBox(string a)
+        public void OnSelectBox(string BoxValue)
         {
             if (this.m_OnSelectBoxDelegate != null)
             {
-                this.m_OnSelectBoxDelegate(a);
+                this.m_OnSelectBoxDelegate(BoxValue);
                 return;
             }
         }
 
-        public void OnViewClicked(double a, double b)
+        public void OnViewClicked(double x, double y)
         {
             if (this.m_OnViewClickedDelegate != null)
             {
-                this.m_OnViewClickedDelegate(a, b);
+                this.m_OnViewClickedDelegate(x, y);
                 return;
             }
         }
