@@ -1,5 +1,3 @@
-using System.Resources;
-
 namespace CADViewerXLib
 {
     internal sealed partial class _CADViewerXEvents_EventProvider : _CADViewerXEvents_Event, System.IDisposable
@@ -26,12 +24,9 @@ namespace CADViewerXLib
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pConPoint = null;
             // Interface ID of the outgoing event interface passed to FindConnectionPoint.
-            System.Guid tmp = new System.Guid(new byte[] { 0x7E, 0xE8, 0xA2, 0x39, 0x98, 0x7A, 0x67, 0x47, 0xBD, 0x00, 0x0A, 0x5D, 0x03, 0xD3, 0x7D, 0x43 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pConPoint);
-
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConPoint;
+            System.Guid eventsInterfaceId = typeof(_CADViewerXEvents).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
